@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class compaign3Animation : MonoBehaviour {
+	
+	
+	private Animator anim; 
+	/// <summary>
+	/// Full-path state hashes for the base-layer incoming and outgoing states.
+	/// </summary>
+	private int incoming = Animator.StringToHash("Base Layer.Compaign3incoming");
+	private int outgoing = Animator.StringToHash("Base Layer.Compaign3outgoing");
+	
+	
+	// Use this for initialization
+	void Start () {
+		anim = GetComponent<Animator>();
+	}
+	
+	public void  loadAnimation()
+	{
+	}
+	
+	public void  stopanimation()
+	{
+	}
+}
