@@ -717,10 +717,11 @@ public class MenuController1 : MonoBehaviour
 		print(PlayerPrefs.GetInt("TotalCash"));
 		if (PlayerPrefs.GetInt("TotalCash") >= gunPrice[gunIndex])
 		{
-			lockButton.gameObject.SetActive(false);
+			lockGUn.gameObject.SetActive(false);
 			int totalCash = PlayerPrefs.GetInt("TotalCash");
 			totalCash -= gunPrice[gunIndex];
 			PlayerPrefs.SetInt("TotalCash", totalCash);
+			cash.text = totalCash.ToString();
 			ReleaseGunonADD();
 			print(gunIndex);
 			// Stores the index of the gun just bought, not a count of guns.

@@ -18,11 +18,11 @@ public class compaign1Animation : MonoBehaviour {
 	
 	public void  loadAnimation()
 	{
-
+		anim.Play(incoming);
 	}
 	
 	public void  stopanimation()
 	{
-
+		anim.Play(outgoing);
 	}
 }

@@ -18,9 +18,11 @@ public class compaign3Animation : MonoBehaviour {
 	
 	public void  loadAnimation()
 	{
+		anim.Play(incoming);
 	}
 	
 	public void  stopanimation()
 	{
+		anim.Play(outgoing);
 	}
 }
