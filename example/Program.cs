@@ -148,7 +148,7 @@ public static class Program
 	/// </summary>
 	public static void Send(string message)
 	{
-		foreach (GameObject gameObject in SceneManager.GetActiveScene().GetRootGameObjects().Where(o => o.activeSelf))
+		foreach (GameObject gameObject in ActiveObjects())
 		{
 			gameObject.SendMessage(message, SendMessageOptions.DontRequireReceiver);
 		}
@@ -156,7 +156,12 @@ public static class Program
 
 	private static void PrintActiveObjects()
 	{
-		Console.WriteLine("Active: " + string.Join(", ", SceneManager.GetActiveScene().GetRootGameObjects().Where(o => o.activeSelf).Select(o => o.name)));
+		Console.WriteLine("Active: " + string.Join(", ", ActiveObjects().Select(o => o.name)));
+	}
+
+	private static GameObject[] ActiveObjects()
+	{
+		return SceneManager.GetActiveScene().GetRootGameObjects().Where(o => o.activeSelf).ToArray();
 	}
 
 	private static GameObject[] Objects(bool active, params string[] names)
