@@ -814,7 +814,8 @@ public class MenuController1 : MonoBehaviour
 
 	private void BackMap()
 	{
-		if (mapIndex == 0)
+		// Map 1 steps back to map 0, so Previous hides before the decrement.
+		if (mapIndex <= 1)
 		{
 			prevButton.SetActive(false);
 		}

@@ -16,7 +16,7 @@ public class rotateMe : MonoBehaviour {
 
 		// Advances 30 units per second, e.g. count is 60 after two seconds.
 		count += Time.deltaTime*30;
-		speed = transform.rotation.y + count;
+		speed = count;
 		transform.eulerAngles = new Vector3 (transform.localEulerAngles.x,speed,transform.localEulerAngles.z);
 	}
 }

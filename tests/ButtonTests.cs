@@ -98,7 +98,7 @@ public class ButtonTests : SceneTest
 		Run("frame 1", "frame 1");
 		rotateMe showcase = GameObject.Find("RotatingGun").GetComponent<rotateMe>();
 		Assert.Equal(60f, showcase.count);
-		Assert.InRange(showcase.transform.eulerAngles.y, 60f, 61f);
+		Assert.Equal(60f, showcase.transform.eulerAngles.y, 3);
 	}
 
 	[Fact]

@@ -35,11 +35,12 @@ public class MenuTests : SceneTest
 		Run(Enumerable.Repeat("MenuController nextMap", 7).ToArray());
 		Assert.Equal(7, menu.mapIndex);
 		Assert.True(Shown("Map7") && !Shown("NextMapBtn"));
-		Run(Enumerable.Repeat("MenuController BackMap", 8).ToArray());
+		Run(Enumerable.Repeat("MenuController BackMap", 7).ToArray());
 		Assert.Equal(0, menu.mapIndex);
-		Assert.True(Shown("Map0") && Shown("NextMapBtn") && Shown("MapSelectBtn") && !Shown("MapLockBtn"));
+		Assert.True(Shown("Map0") && Shown("NextMapBtn") && Shown("MapSelectBtn") && !Shown("MapLockBtn") && !Shown("PrevMapBtn"));
 		Run("MenuController BackMap");
-		Assert.False(Shown("PrevMapBtn"));
+		Assert.Equal(0, menu.mapIndex);
+		Assert.True(Shown("Map0") && !Shown("PrevMapBtn"));
 	}
 
 	[Fact]
