@@ -105,7 +105,7 @@ public class MenuController1 : MonoBehaviour
 		cam1.SetActive(true);
 		AudioListener.volume = 1f;
 		cashBox.SetActive(true);
-		base.print(PlayerPrefs.GetInt("TotalCash"));
+		print(PlayerPrefs.GetInt("TotalCash"));
 		// GetInt returns 0 when TotalCash was never saved, so a first run shows 0 cash.
 		cash.text = PlayerPrefs.GetInt("TotalCash").ToString();
 		if (!PlayerPrefs.HasKey("gun1Unlock"))
@@ -185,7 +185,7 @@ public class MenuController1 : MonoBehaviour
 		if (PlayerPrefs.HasKey("currentMap"))
 		{
 			mapIndex = PlayerPrefs.GetInt("currentMap");
-			base.print(mapIndex);
+			print(mapIndex);
 		}
 		else
 		{
@@ -717,7 +717,7 @@ public class MenuController1 : MonoBehaviour
 		print(PlayerPrefs.GetInt("TotalCash"));
 		if (PlayerPrefs.GetInt("TotalCash") >= gunPrice[gunIndex])
 		{
-			lockGUn.gameObject.SetActive(false);
+			lockGUn.SetActive(false);
 			int totalCash = PlayerPrefs.GetInt("TotalCash");
 			totalCash -= gunPrice[gunIndex];
 			PlayerPrefs.SetInt("TotalCash", totalCash);
@@ -956,8 +956,8 @@ public class MenuController1 : MonoBehaviour
 				unityAdsOnce = true;
 				Debug.Log("Ads");
 			}
-			// The bool cast of a UnityEngine.Object is false when it is missing or destroyed.
-			if ((bool)AdsManager.instance)
+			// A UnityEngine.Object tests false when it is missing or destroyed.
+			if (AdsManager.instance)
 			{
 				AdsManager.instance.destroy_banner();
 				unityAdsOnce = true;
@@ -980,7 +980,7 @@ public class MenuController1 : MonoBehaviour
 	/// </summary>
 	public void destroyBanner2()
 	{
-		if ((bool)AdsManager.instance)
+		if (AdsManager.instance)
 		{
 			AdsManager.instance.destroy_banner2();
 		}
@@ -988,7 +988,7 @@ public class MenuController1 : MonoBehaviour
 
 	public void requestBanner2()
 	{
-		if ((bool)AdsManager.instance)
+		if (AdsManager.instance)
 		{
 			AdsManager.instance.ShowBanner2();
 		}

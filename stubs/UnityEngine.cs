@@ -47,8 +47,6 @@ namespace UnityEngine
 
 		public Transform transform { get; }
 
-		public GameObject gameObject => this;
-
 		public void SetActive(bool value)
 		{
 			activeSelf = value;
