@@ -41,8 +41,7 @@ public class TextureController : MonoBehaviour {
 
     private void StopSetting()
     {
-        SettingAnimationLoader script1 = Settingobject.GetComponent<SettingAnimationLoader>();
-        script1.stopSettinganimation();
+        Settingobject.GetComponent<SettingAnimationLoader>().stopSettinganimation();
     }
     /// <summary>
     /// Mirrors OnMouseDown so it can be wired to a UI event. Keep both bodies in step.
@@ -65,33 +64,27 @@ public class TextureController : MonoBehaviour {
                 texturestate = 1;
                 // Returning from settings always selects campaign 1.
                 Compaign1Controller.compaingSelected = 1;
-                compaign1Animation script1 = compaign1Levels.GetComponent<compaign1Animation>();
-                script1.loadAnimation();
-                SettingAnimationLoader script2 = Settingobject.GetComponent<SettingAnimationLoader>();
-                script2.stopSettinganimation();
+                compaign1Levels.GetComponent<compaign1Animation>().loadAnimation();
+                Settingobject.GetComponent<SettingAnimationLoader>().stopSettinganimation();
             }
         }
 
         if (GetComponent<GUITexture>().name == "Settings")
         {
             texturestate = 2;
-            SettingAnimationLoader script1 = Settingobject.GetComponent<SettingAnimationLoader>();
-            script1.loadSettingAnimation();
+            Settingobject.GetComponent<SettingAnimationLoader>().loadSettingAnimation();
             // Hides whichever campaign panel is current. Values other than 1–3 hide none.
             if (Compaign1Controller.compaingSelected == 1)
             {
-                compaign1Animation script2 = compaign1Levels.GetComponent<compaign1Animation>();
-                script2.stopanimation();
+                compaign1Levels.GetComponent<compaign1Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 2)
             {
-                compaign2Animation script2 = compaign2Levels.GetComponent<compaign2Animation>();
-                script2.stopanimation();
+                compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 3)
             {
-                compaign3Animation script3 = compaign3Levels.GetComponent<compaign3Animation>();
-                script3.stopanimation();
+                compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
             }
         }
 
@@ -110,32 +103,26 @@ public class TextureController : MonoBehaviour {
             {
                 texturestate = 1;
                 Compaign1Controller.compaingSelected = 1;
-                compaign1Animation script1 = compaign1Levels.GetComponent<compaign1Animation>();
-                script1.loadAnimation();
-                SettingAnimationLoader script2 = Settingobject.GetComponent<SettingAnimationLoader>();
-                script2.stopSettinganimation();
+                compaign1Levels.GetComponent<compaign1Animation>().loadAnimation();
+                Settingobject.GetComponent<SettingAnimationLoader>().stopSettinganimation();
             }
         }
 
         if (GetComponent<GUITexture>().name == "Settings")
         {
             texturestate = 2;
-            SettingAnimationLoader script1 = Settingobject.GetComponent<SettingAnimationLoader>();
-            script1.loadSettingAnimation();
+            Settingobject.GetComponent<SettingAnimationLoader>().loadSettingAnimation();
             if (Compaign1Controller.compaingSelected == 1)
             {
-                compaign1Animation script2 = compaign1Levels.GetComponent<compaign1Animation>();
-                script2.stopanimation();
+                compaign1Levels.GetComponent<compaign1Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 2)
             {
-                compaign2Animation script2 = compaign2Levels.GetComponent<compaign2Animation>();
-                script2.stopanimation();
+                compaign2Levels.GetComponent<compaign2Animation>().stopanimation();
             }
             else if (Compaign1Controller.compaingSelected == 3)
             {
-                compaign3Animation script3 = compaign3Levels.GetComponent<compaign3Animation>();
-                script3.stopanimation();
+                compaign3Levels.GetComponent<compaign3Animation>().stopanimation();
             }
         }
 
